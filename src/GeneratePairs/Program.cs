@@ -14,8 +14,7 @@ namespace GeneratePairs
 				ShowUsageErrorAndExit("The Clipboard does not contain text.");
 			}
 
-			string clipboardText = Clipboard.GetText();
-			var lines = clipboardText.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+			var lines = Clipboard.GetText().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
 
 			int lineCount = lines.Length;
 			if (lineCount < 2)
@@ -44,8 +43,7 @@ namespace GeneratePairs
 
 		private static void ShowUsageErrorAndExit(string errorDetails)
 		{
-			string message = string.Format("{0}\r\n\r\n{1}", errorDetails, UsageMessage);
-			ShowErrorMessageAndExit(message);
+			ShowErrorMessageAndExit(string.Format("{0}\r\n\r\n{1}", errorDetails, UsageMessage));
 		}
 
 		private static void ShowErrorMessageAndExit(string errorMessage)
